@@ -168,7 +168,7 @@ namespace WebControlLibrary1
         /// </summary>
         protected override void OnInit(EventArgs e)
         {
-            this.Page.RequiresControlState(this);
+            this.Page.RegisterRequiresControlState(this);
             base.OnInit(e);
         }
 
