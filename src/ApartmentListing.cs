@@ -202,8 +202,6 @@ namespace WebControlLibrary1
         /// </summary>
         protected override void LoadControlState(object savedState)
         {
-            mCurrentProps = new ApartmentProperties();
-            // Overwrites the empty struct created just above, so the loaded values always win.
             mCurrentProps = (ApartmentProperties)savedState;
 
         }
